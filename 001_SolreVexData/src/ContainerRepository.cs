@@ -1,0 +1,61 @@
+using SolreVex.Data.Models;
+using System;
+using System.Collections.Generic;
+
+namespace SolreVex.Data
+{
+    /// <summary>
+    /// Uses the fixed collection name "container", not the type name used by Repository&lt;T&gt;.
+    /// </summary>
+    public class ContainerRepository : IRepository<Container>
+    {
+        IContext _context;
+
+        public ContainerRepository(IContext context)
+        {
+            _context = context;
+        }
+
+        public IEnumerable<Container> All()
+        {
+            // Include resolves the category, remap and grouping references into full documents.
+            var containers = _context.db.GetCollection<Container>("container").Include(x => x.Categories).Include(x => x.Remaps).Include(x => x.Groupings).FindAll();
+            return containers;
+        }
+
+        public Container Find(LiteDB.BsonValue id)
+        {
+            // Null when the id is absent; references are resolved as in All.
+            var container = _context.db.GetCollection<Container>("container").Include(x => x.Categories).Include(x => x.Remaps).Include(x => x.Groupings).FindById(id);
+            return container;
+        }
+
+        public bool Delete(LiteDB.BsonValue id)
+        {
+            // Removes only the container; the referenced categories, remaps and groupings remain.
+            var deleted = _context.db.GetCollection<Container>("container").Delete(id);
+            return deleted;
+        }
+
+        public void Insert(Container entity)
+        {
+            _context.db.GetCollection<Container>("container").Insert(entity);
+        }
+
+        public void Update(Container entity)
+        {
+            // The referenced items themselves must be saved through their own repositories.
+            _context.db.GetCollection<Container>("container").Update(entity);
+        }
+
+        public void Dispose()
+        {
+        }
+
+        public IEnumerable<Container> Find(System.Linq.Expressions.Expression<Func<Container, bool>> predicate, int skip = 0, int limit = 2147483647)
+        {
+            // No Include here, so references hold ids only.
+            return _context.db.GetCollection<Container>("container").Find(predicate, skip, limit);
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+
+namespace SolreVex.Data.Models.RegTest
+{
+    /// <summary>
+    /// Task with the "qvd_record" type; the "qvd_expr" type also produces this class.
+    /// </summary>
+    public class QvdRecordTestTask : TestTask
+    {
+        /// <summary>
+        /// No range check; negative values are accepted as given.
+        /// </summary>
+        [DataMember(Name = "records")] public int Records { get; set; }
+    }
+}

@@ -1,0 +1,34 @@
+using SolreVex.Data.Models;
+using System;
+
+namespace SolreVex.Data
+{
+    public class QlikApplicationUsageRepository : Repository<QlikApplicationUsage>, IQlikApplicationUsage
+    {
+        public QlikApplicationUsageRepository(IContext context) : base(context)
+        {
+            _context = context;
+        }
+
+        public void DeleteAll()
+        {
+            this._collection.Delete(x => true);
+        }
+
+        public QlikApplicationUsage FindByName(string name)
+        {
+            // Lower-cases only the argument, so a stored name containing upper case never matches;
+            // a null name throws.
+            var found = this._collection.FindOne(x => x.Name == name.ToLowerInvariant());
+            return found;
+        }
+
+        public QlikApplicationUsage FindById(string name)
+        {
+            // Despite the parameter name, this matches the Id field, and the same lower-casing
+            // rule applies.
+            var found = this._collection.FindOne(x => x.Id == name.ToLowerInvariant());
+            return found;
+        }
+    }
+}
