@@ -28,8 +28,6 @@ namespace SolreVex.Data
         private IRepository<Job> _jobRepository;
         private IRepository<NodeAttribute> _nodeAttributeRepository;
         private IRepository<NodeAttributeType> _nodeAttributeTypeRepository;
-        
-        private LiteTransaction _transaction;
 
         /// <summary>
         /// Opens the shared static database when it is not already open.
@@ -38,13 +36,13 @@ namespace SolreVex.Data
         {
             _context = new Context();
             // The transaction starts immediately, so creating the unit of work itself begins work.
-            _transaction = _context.db.BeginTrans();
+            _context.db.BeginTrans();
         }
 
         public LiteUnitOfWork(IContext context)
         {
             _context = context;
-            _transaction = _context.db.BeginTrans();
+            _context.db.BeginTrans();
         }
 
         public SettingsRepository SettingsRepository
@@ -176,13 +174,13 @@ namespace SolreVex.Data
         public void SaveChanges()
         {
             // Commits everything written through this unit's context since construction.
-            _transaction.Commit();
+            _context.db.Commit();
         }
 
         public void RollbackChanges()
         {
-            // After a rollback, Dispose still calls Commit on the same transaction.
-            _transaction.Rollback();
+            // After a rollback, Dispose still calls Commit, which then finds no open transaction.
+            _context.db.Rollback();
         }
 
         /// <summary>
@@ -192,7 +190,6 @@ namespace SolreVex.Data
         public void Dispose()
         {
             SaveChanges();
-            _transaction.Dispose();
         }
     }
 }

@@ -12,7 +12,7 @@ namespace SolreVex.Data
 
         public void DeleteAll()
         {
-            this._collection.Delete(x => true);
+            this._collection.DeleteMany(x => true);
         }
 
         public QlikApplicationUsage FindByName(string name)

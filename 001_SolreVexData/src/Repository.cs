@@ -13,7 +13,7 @@ namespace SolreVex.Data
     public class Repository<T> : IRepository<T> where T: class, new()
     {
         protected IContext _context;
-        protected LiteCollection<T> _collection;
+        protected ILiteCollection<T> _collection;
 
         public Repository(IContext context)
         {

@@ -1,5 +1,6 @@
 using LiteDB;
 using SolreVex.Data.Models.RegTest;
+using System.Collections.Generic;
 
 namespace SolreVex.Data
 {
@@ -10,6 +11,11 @@ namespace SolreVex.Data
             _context = context;
             // Repeats what the base constructor already set, with the same type-named collection.
             _collection = _context.db.GetCollection<TestCase>(typeof(TestCase).Name);
+        }
+
+        public IEnumerable<TestCase> FindByProjectId(BsonValue projectId)
+        {
+            return _context.db.GetCollection<TestCase>(typeof(TestCase).Name).Find(x => x.ProjectId == projectId.AsString);
         }
     }
 }

@@ -2,6 +2,7 @@ using LiteDB;
 using SolreVex.Data.Models.RegTest;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace SolreVex.Data
 {
@@ -12,7 +13,7 @@ namespace SolreVex.Data
     public class TestItemRepository : ITestItemRepository
     {
         protected IContext _context;
-        protected LiteCollection<TestItem> _collection;
+        protected ILiteCollection<TestItem> _collection;
 
         public TestItemRepository(IContext context)
         {
@@ -55,6 +56,11 @@ namespace SolreVex.Data
         public void Dispose()
         {
 
+        }
+
+        public IEnumerable<TestItem> FindByCaseId(BsonValue caseId)
+        {
+            return _context.db.GetCollection<TestItem>(typeof(TestItem).Name).Find(x => x.CaseId == caseId.AsString).OrderBy(x => x.SortOrder);
         }
 
         public void UpdateSortOrder(string id, int sortOrder)

@@ -2,6 +2,7 @@ using LiteDB;
 using SolreVex.Data.Models.RegTest;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace SolreVex.Data
 {
@@ -12,7 +13,7 @@ namespace SolreVex.Data
     public class TestTaskRepository : ITestTaskRepository
     {
         protected IContext _context;
-        protected LiteCollection<TestTask> _collection;
+        protected ILiteCollection<TestTask> _collection;
 
         public TestTaskRepository(IContext context)
         {
@@ -55,6 +56,11 @@ namespace SolreVex.Data
         public void Dispose()
         {
 
+        }
+
+        public IEnumerable<TestTask> FindByItemId(BsonValue itemId)
+        {
+            return _context.db.GetCollection<TestTask>(typeof(TestTask).Name).Find(x => x.ItemId == itemId.AsString).OrderBy(x => x.Rank);
         }
 
         public void UpdateSortOrder(string id, int sortOrder)

@@ -21,7 +21,7 @@ namespace SolreVex.Data.Models
     }
 
     [DataContract]
-    public class JobResult
+    public class JobResult : IJobResult
     {
         [DataMember(Name="id")]
         public int JobResultId { get; set; }

@@ -3,7 +3,7 @@ using Newtonsoft.Json.Linq;
 using System;
 using System.Linq;
 
-namespace SolreVex.Data.Repositories
+namespace SolreVex.Data
 {
     /// <summary>
     /// Base for polymorphic reading: a subclass picks the concrete type from the raw JSON, then
