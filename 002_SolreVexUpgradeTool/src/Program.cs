@@ -94,7 +94,7 @@ namespace SolreVexUpgradeTool
                 // The database is opened lazily on first access. Dispose dereferences _db
                 // directly, so it throws if db was never read.
                 if (_db == null)
-                    _db = new LiteDatabase(_path);
+                    _db = new LiteDatabase("filename=" + _path + ";upgrade=true");
                 return _db;
             }
         }
@@ -139,12 +139,12 @@ namespace SolreVexUpgradeTool
             _baselineCtx = new MigrateContext(baselineDb);
             _baselineDb = _baselineCtx.db;
 
-            Console.WriteLine($"Database migration. Current version {_db.Engine.UserVersion}");
+            Console.WriteLine($"Database migration. Current version {_db.UserVersion}");
 
-            // Shrink runs before the version check, so even a database that is then rejected is
+            // Rebuild runs before the version check, so even a database that is then rejected is
             // compacted. The copy in the target folder is changed and the source file is not.
-            _db.Engine.Shrink();
-            if (_db.Engine.UserVersion != 3)
+            _db.Rebuild();
+            if (_db.UserVersion != 3)
             {
                 Console.WriteLine("Settings database version must be 3, aborting");
                 // This early return skips both Dispose calls, so both LiteDatabase instances stay
@@ -188,7 +188,7 @@ namespace SolreVexUpgradeTool
                 .Select(x => new BsonValue(x.Trim()))
                 .Where(x => !String.IsNullOrEmpty(x))
                 .ToList();
-            doc[property] = res;
+            doc[property] = new BsonArray(res);
         }
 
 
