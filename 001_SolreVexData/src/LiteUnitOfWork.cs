@@ -25,7 +25,7 @@ namespace SolreVex.Data
         private ITestCaseRepository _testCaseRepository;
         private ITestItemRepository _testItemRepository;
         private ITestTaskRepository _testTaskRepository;
-        private IRepository<Job> _jobRepository;
+        private IJobRepository _jobRepository;
         private IRepository<NodeAttribute> _nodeAttributeRepository;
         private IRepository<NodeAttributeType> _nodeAttributeTypeRepository;
 
@@ -121,13 +121,12 @@ namespace SolreVex.Data
             }
         }
 
-        public IRepository<Job> JobRepository
+        public IJobRepository JobRepository
         {
             get
             {
-                // Uses the generic Repository<Job>, not JobRepository, so UpdateSortOrder is not
-                // reachable through this property.
-                return _jobRepository ?? (_jobRepository = new Repository<Job>(_context));
+                // Typed IJobRepository, so UpdateSortOrder is reachable through this property.
+                return _jobRepository ?? (_jobRepository = new JobRepository(_context));
             }
         }
 

@@ -137,7 +137,7 @@ namespace SolreVex.Data.Models
                     return new ContentSystemRule();
 
                 if (GetJsonId(RuleTypes.NPrinting).Equals(ruleType))
-                    return new NPrintingSystemRule();
+                    return new Rules.NPrintingSystemRule();
 
                 if (GetJsonId(RuleTypes.DatabaseExtract).Equals(ruleType))
                     return new DatabaseExtractRule();

@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 namespace SolreVex.Data.Models.RegTest
 {
     /// <summary>
-    /// Task with the "qvd_record" type; the "qvd_expr" type also produces this class.
+    /// Task with the "qvd_record" type.
     /// </summary>
     public class QvdRecordTestTask : TestTask
     {

@@ -52,11 +52,9 @@ namespace SolreVex.Data.Models.RegTest
                     return new QvdRecordTestTask();
                 }
 
-                // Shares a class with "qvd_record"; the Type string is what tells the two apart
-                // afterwards.
                 if ("qvd_expr".Equals(type))
                 {
-                    return new QvdRecordTestTask();
+                    return new QvdExpressionTestTask();
                 }
 
                 if ("qvd_aggr".Equals(type))
