@@ -26,11 +26,12 @@ namespace SolreVex.Data
 
         public Category Find(LiteDB.BsonValue id)
         {
-            // An unknown id yields null, so the next line throws NullReferenceException.
+            // An unknown id yields null, which is returned as it is.
             var cat = _context.db.GetCollection<Category>(typeof(Category).Name).Include(x => x.Rules).FindById(id);
             // Replaces the loaded rules with their sorted order on the returned object only;
             // nothing is saved.
-            cat.Rules = cat.RulesSorted;
+            if (cat != null)
+                cat.Rules = cat.RulesSorted;
             return cat;
         }
 

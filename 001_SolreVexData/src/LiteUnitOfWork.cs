@@ -178,17 +178,16 @@ namespace SolreVex.Data
 
         public void RollbackChanges()
         {
-            // After a rollback, Dispose still calls Commit, which then finds no open transaction.
             _context.db.Rollback();
         }
 
         /// <summary>
-        /// Disposal commits; leaving a using block without calling RollbackChanges keeps every
-        /// change.
+        /// Disposal rolls back, so leaving a using block before SaveChanges, normally or through an
+        /// exception, discards the unit's changes.
         /// </summary>
         public void Dispose()
         {
-            SaveChanges();
+            RollbackChanges();
         }
     }
 }

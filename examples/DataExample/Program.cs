@@ -40,6 +40,7 @@ namespace DataExample
                     Connector = JsonConvert.DeserializeObject<ConnectorSetting>(
                         @"{ ""type"": ""mssql"", ""name"": ""Warehouse"", ""connectionString"": ""Server=db;Database=dw"" }")
                 });
+                unit.SaveChanges();
             }
 
             using (var unit = new LiteUnitOfWork())

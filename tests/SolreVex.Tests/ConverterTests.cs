@@ -140,6 +140,7 @@ namespace SolreVex.Tests
             {
                 unit.JobRepository.Insert(job);
                 unit.JobRepository.UpdateSortOrder(job.Id, 4);
+                unit.SaveChanges();
             }
 
             Assert.Equal(4, new JobRepository(ctx).Find(job.Id).SortOrder);

@@ -94,6 +94,7 @@ namespace SolreVex.Tests
             Assert.Equal(new[] { "z", "a", "b" }, found.Rules.Select(x => x.Name));
             Assert.IsType<SenseAppRule>(found.Rules[1]);
             Assert.Equal("/data", Assert.IsType<DirectoryRule>(found.Rules[2]).Path);
+            Assert.Null(repo.Find(category.CategoryId + 1));
         }
 
         [Fact]
@@ -209,12 +210,16 @@ namespace SolreVex.Tests
                 unit.UserRepository.Insert(new User { UserName = "rolled-back" });
                 unit.RollbackChanges();
             }
-            using (var unit = new LiteUnitOfWork(_ctx))
+            Assert.Throws<InvalidOperationException>((Action)(() =>
             {
-                unit.UserRepository.Insert(new User { UserName = "disposed" });
-            }
+                using (var unit = new LiteUnitOfWork(_ctx))
+                {
+                    unit.UserRepository.Insert(new User { UserName = "failed" });
+                    throw new InvalidOperationException();
+                }
+            }));
 
-            Assert.Equal(new[] { "disposed", "saved" }, new UserRepository(_ctx).All().Select(x => x.UserName).OrderBy(x => x));
+            Assert.Equal(new[] { "saved" }, new UserRepository(_ctx).All().Select(x => x.UserName));
         }
     }
 
