@@ -139,36 +139,41 @@ namespace SolreVexUpgradeTool
             _baselineCtx = new MigrateContext(baselineDb);
             _baselineDb = _baselineCtx.db;
 
-            Console.WriteLine($"Database migration. Current version {_db.UserVersion}");
-
-            // Rebuild runs before the version check, so even a database that is then rejected is
-            // compacted. The copy in the target folder is changed and the source file is not.
-            _db.Rebuild();
-            if (_db.UserVersion != 3)
+            try
             {
-                Console.WriteLine("Settings database version must be 3, aborting");
-                // This early return skips both Dispose calls, so both LiteDatabase instances stay
-                // open until the process exits.
-                return;
+                Console.WriteLine($"Database migration. Current version {_db.UserVersion}");
+
+                // Rebuild runs before the version check, so even a database that is then rejected is
+                // compacted. The copy in the target folder is changed and the source file is not.
+                _db.Rebuild();
+                if (_db.UserVersion != 3)
+                {
+                    Console.WriteLine("Settings database version must be 3, aborting");
+                    // The finally below still disposes both databases on this early return.
+                    return;
+                }
+
+                _containerRepo = new ContainerRepository(_ctx);
+                _catRepo = new CategoryRepository(_ctx);
+                _jobRepo = new JobRepository(_ctx);
+                _connectorRepo = new Repository<Connector>(_ctx);
+                _settingsRepo = new SettingsRepository(_ctx);
+                _settingsProvider = new SettingsProvider(_settingsRepo);
+
+                // These DbRef mappings change the global BsonMapper, so every later mapping of these
+                // types in the process stores these members as references into the named collections.
+                BsonMapper.Global.Entity<Container>().DbRef(x => x.Categories, typeof(Category).Name);
+                BsonMapper.Global.Entity<Category>().DbRef(x => x.Rules, typeof(Rule).Name);
+                BsonMapper.Global.Entity<Container>().DbRef(x => x.Remaps, typeof(ConnectionRemap).Name);
+                BsonMapper.Global.Entity<Container>().DbRef(x => x.Groupings, typeof(Grouping).Name);
+
+                Upgrade();
             }
-
-            _containerRepo = new ContainerRepository(_ctx);
-            _catRepo = new CategoryRepository(_ctx);
-            _jobRepo = new JobRepository(_ctx);
-            _connectorRepo = new Repository<Connector>(_ctx);
-            _settingsRepo = new SettingsRepository(_ctx);
-            _settingsProvider = new SettingsProvider(_settingsRepo);
-
-            // These DbRef mappings change the global BsonMapper, so every later mapping of these
-            // types in the process stores these members as references into the named collections.
-            BsonMapper.Global.Entity<Container>().DbRef(x => x.Categories, typeof(Category).Name);
-            BsonMapper.Global.Entity<Category>().DbRef(x => x.Rules, typeof(Rule).Name);
-            BsonMapper.Global.Entity<Container>().DbRef(x => x.Remaps, typeof(ConnectionRemap).Name);
-            BsonMapper.Global.Entity<Container>().DbRef(x => x.Groupings, typeof(Grouping).Name);
-
-            Upgrade();
-            _ctx.Dispose();
-            _baselineCtx.Dispose();
+            finally
+            {
+                _ctx.Dispose();
+                _baselineCtx.Dispose();
+            }
             Console.WriteLine("Migration complete");
         }
 
