@@ -56,7 +56,7 @@ namespace SolreVex.Data
         {
         }
 
-        public IEnumerable<Category> Find(System.Linq.Expressions.Expression<Func<Category, bool>> predicate, int skip = 0, int limit = 2147483647)
+        public IEnumerable<Category> Find(System.Linq.Expressions.Expression<Func<Category, bool>> predicate, int skip = 0, int limit = int.MaxValue)
         {
             // Rules are not included here, so rule references carry ids only.
             return _context.db.GetCollection<Category>(typeof(Category).Name).Find(predicate, skip, limit);

@@ -52,7 +52,7 @@ namespace SolreVex.Data
         {
         }
 
-        public IEnumerable<Container> Find(System.Linq.Expressions.Expression<Func<Container, bool>> predicate, int skip = 0, int limit = 2147483647)
+        public IEnumerable<Container> Find(System.Linq.Expressions.Expression<Func<Container, bool>> predicate, int skip = 0, int limit = int.MaxValue)
         {
             // No Include here, so references hold ids only.
             return _context.db.GetCollection<Container>("container").Find(predicate, skip, limit);

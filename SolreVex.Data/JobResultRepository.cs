@@ -60,7 +60,7 @@ namespace SolreVex.Data
         /// <summary>
         /// The limit default equals int.MaxValue, meaning no cap.
         /// </summary>
-        public IEnumerable<JobResult> Find(System.Linq.Expressions.Expression<Func<JobResult, bool>> predicate, int skip = 0, int limit = 2147483647)
+        public IEnumerable<JobResult> Find(System.Linq.Expressions.Expression<Func<JobResult, bool>> predicate, int skip = 0, int limit = int.MaxValue)
         {
             return _context.db.GetCollection<JobResult>(typeof(JobResult).Name).Find(predicate, skip, limit);
         }

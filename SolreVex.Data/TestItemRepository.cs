@@ -74,7 +74,7 @@ namespace SolreVex.Data
         /// <summary>
         /// The limit default equals int.MaxValue, meaning no cap.
         /// </summary>
-        public IEnumerable<TestItem> Find(System.Linq.Expressions.Expression<Func<TestItem, bool>> predicate, int skip = 0, int limit = 2147483647)
+        public IEnumerable<TestItem> Find(System.Linq.Expressions.Expression<Func<TestItem, bool>> predicate, int skip = 0, int limit = int.MaxValue)
         {
             return _context.db.GetCollection<TestItem>(typeof(TestItem).Name).Find(predicate, skip, limit);
         }

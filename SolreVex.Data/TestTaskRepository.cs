@@ -76,7 +76,7 @@ namespace SolreVex.Data
         /// <summary>
         /// The limit default equals int.MaxValue, meaning no cap.
         /// </summary>
-        public IEnumerable<TestTask> Find(System.Linq.Expressions.Expression<Func<TestTask, bool>> predicate, int skip = 0, int limit = 2147483647)
+        public IEnumerable<TestTask> Find(System.Linq.Expressions.Expression<Func<TestTask, bool>> predicate, int skip = 0, int limit = int.MaxValue)
         {
             return _context.db.GetCollection<TestTask>(typeof(TestTask).Name).Find(predicate, skip, limit);
         }
