@@ -165,7 +165,7 @@ namespace SolreVex.Data.Connector {
 
             foreach (var field in fields)
             {
-                var att = (DisplayAttribute)field.GetCustomAttribute(typeof(DisplayAttribute), false) as DisplayAttribute;
+                var att = field.GetCustomAttribute(typeof(DisplayAttribute), false) as DisplayAttribute;
                 // An exact, case-sensitive match against the Display name. A null Type never
                 // matches.
                 if (att != null && att.Name == Type)
