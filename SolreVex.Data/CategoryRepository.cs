@@ -20,8 +20,7 @@ namespace SolreVex.Data
         public IEnumerable<Category> All()
         {
             // Rules are loaded but not re-sorted here, unlike Find by id.
-            var cats = _context.db.GetCollection<Category>(typeof(Category).Name).Include(x => x.Rules).FindAll();
-            return cats;
+            return _context.db.GetCollection<Category>(typeof(Category).Name).Include(x => x.Rules).FindAll();
         }
 
         public Category Find(LiteDB.BsonValue id)

@@ -14,16 +14,14 @@ namespace SolreVex.Data
         public IEnumerable<NodeComment> GetAllCommentsForContainer(int containerId)
         {
             // Same type-named collection as the base class.
-            var comments = _context.db.GetCollection<NodeComment>(typeof(NodeComment).Name).Find(x => x.ContainerId == containerId);
-            return comments;
+            return _context.db.GetCollection<NodeComment>(typeof(NodeComment).Name).Find(x => x.ContainerId == containerId);
         }
 
         public NodeComment GetCommentsForContainerByUid(int containerId, string uid)
         {
             // Returns only the first match, or null; further comments for the same node are
             // ignored.
-            var comments = _context.db.GetCollection<NodeComment>(typeof(NodeComment).Name).Find(x => x.ContainerId == containerId && x.NodeUid == uid).FirstOrDefault();
-            return comments;
+            return _context.db.GetCollection<NodeComment>(typeof(NodeComment).Name).Find(x => x.ContainerId == containerId && x.NodeUid == uid).FirstOrDefault();
         }
     }
 }

@@ -74,8 +74,7 @@ namespace SolreVex.Data
                         // default.
                         bool.TryParse(appConfig["UseTLS"], out useTLS);
 
-                        string endpointUrl = ((useTLS) ? "https" : "http") + String.Format("://{0}:{1}/api/v1", host, port);
-                        apiEndpointBaseUrl = endpointUrl;
+                        apiEndpointBaseUrl = ((useTLS) ? "https" : "http") + String.Format("://{0}:{1}/api/v1", host, port);
                     }
                     catch(ConfigurationErrorsException)
                     {

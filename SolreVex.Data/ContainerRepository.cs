@@ -19,22 +19,19 @@ namespace SolreVex.Data
         public IEnumerable<Container> All()
         {
             // Include resolves the category, remap and grouping references into full documents.
-            var containers = _context.db.GetCollection<Container>("container").Include(x => x.Categories).Include(x => x.Remaps).Include(x => x.Groupings).FindAll();
-            return containers;
+            return _context.db.GetCollection<Container>("container").Include(x => x.Categories).Include(x => x.Remaps).Include(x => x.Groupings).FindAll();
         }
 
         public Container Find(LiteDB.BsonValue id)
         {
             // Null when the id is absent; references are resolved as in All.
-            var container = _context.db.GetCollection<Container>("container").Include(x => x.Categories).Include(x => x.Remaps).Include(x => x.Groupings).FindById(id);
-            return container;
+            return _context.db.GetCollection<Container>("container").Include(x => x.Categories).Include(x => x.Remaps).Include(x => x.Groupings).FindById(id);
         }
 
         public bool Delete(LiteDB.BsonValue id)
         {
             // Removes only the container; the referenced categories, remaps and groupings remain.
-            var deleted = _context.db.GetCollection<Container>("container").Delete(id);
-            return deleted;
+            return _context.db.GetCollection<Container>("container").Delete(id);
         }
 
         public void Insert(Container entity)

@@ -15,8 +15,7 @@ namespace SolreVex.Data
         {
             // The collection is named after the type, which must match what Repository<GDPRQuery>
             // writes.
-            var queries = _context.db.GetCollection<GDPRQuery>(typeof(GDPRQuery).Name).Find(x => x.ContainerId == containerId);
-            return queries;
+            return _context.db.GetCollection<GDPRQuery>(typeof(GDPRQuery).Name).Find(x => x.ContainerId == containerId);
         }
     }
 }

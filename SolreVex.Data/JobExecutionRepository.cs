@@ -13,15 +13,13 @@ namespace SolreVex.Data
         public IEnumerable<JobExecution> GetAllRunningExecutions()
         {
             // Filters on the running state, so executions in any other state are left out.
-            var found = _collection.Find(x => x.State == jobState.running);
-            return found;
+            return _collection.Find(x => x.State == jobState.running);
         }
 
         public IEnumerable<JobExecution> GetExecutionsForJob(string jobId)
         {
             // Returns every execution for the job, with no ordering guarantee.
-            var found = _collection.Find(x => x.JobId == jobId);
-            return found;
+            return _collection.Find(x => x.JobId == jobId);
         }
     }
 }

@@ -19,16 +19,14 @@ namespace SolreVex.Data
         {
             // Lower-cases only the argument, so a stored name containing upper case never matches;
             // a null name throws.
-            var found = this._collection.FindOne(x => x.Name == name.ToLowerInvariant());
-            return found;
+            return this._collection.FindOne(x => x.Name == name.ToLowerInvariant());
         }
 
         public QlikApplicationUsage FindById(string name)
         {
             // Despite the parameter name, this matches the Id field, and the same lower-casing
             // rule applies.
-            var found = this._collection.FindOne(x => x.Id == name.ToLowerInvariant());
-            return found;
+            return this._collection.FindOne(x => x.Id == name.ToLowerInvariant());
         }
     }
 }

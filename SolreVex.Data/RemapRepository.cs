@@ -13,8 +13,7 @@ namespace SolreVex.Data
         public IEnumerable<ConnectionRemap> GetByConnectionId(string connectionId)
         {
             // Uses the type-named collection that the base class also writes to.
-            var remaps = _context.db.GetCollection<ConnectionRemap>(typeof(ConnectionRemap).Name).Find(x => x.ConnectionId == connectionId);
-            return remaps;
+            return _context.db.GetCollection<ConnectionRemap>(typeof(ConnectionRemap).Name).Find(x => x.ConnectionId == connectionId);
         }
     }
 }

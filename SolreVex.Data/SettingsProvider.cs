@@ -17,10 +17,9 @@ namespace SolreVex.Data
 
         private GlobalSettings GetSettingsFromRepo()
         {
-            var settings = _repo.GetSettings();
             // Never returns null; when the repository has nothing, a transient default is returned
             // and not saved here.
-            return settings ?? new GlobalSettings();
+            return _repo.GetSettings() ?? new GlobalSettings();
         }
     }
 }
