@@ -9,9 +9,6 @@ namespace SolreVex.Data {
         void DeleteAll();
 
         QlikApplicationUsage FindByName(string name);
-        /// <summary>
-        /// The parameter is named "name" but is passed as the id.
-        /// </summary>
-        QlikApplicationUsage FindById(string name);
+        QlikApplicationUsage FindById(string id);
     }
 }

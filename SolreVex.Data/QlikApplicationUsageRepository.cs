@@ -22,11 +22,10 @@ namespace SolreVex.Data
             return this._collection.FindOne(x => x.Name == name.ToLowerInvariant());
         }
 
-        public QlikApplicationUsage FindById(string name)
+        public QlikApplicationUsage FindById(string id)
         {
-            // Despite the parameter name, this matches the Id field, and the same lower-casing
-            // rule applies.
-            return this._collection.FindOne(x => x.Id == name.ToLowerInvariant());
+            // The same lower-casing rule applies to the id.
+            return this._collection.FindOne(x => x.Id == id.ToLowerInvariant());
         }
     }
 }
